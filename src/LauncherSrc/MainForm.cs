@@ -155,7 +155,7 @@ namespace Launcher {
             StreamWriter W = new StreamWriter("GameDirectory/Data/WindowInitScript.txt");
             W.WriteLine("ColorDepth: 32");
             W.WriteLine("Width: " + Components[0]);
-            W.WriteLine("Height " + Components[1]);
+            W.WriteLine("Height: " + Components[1]);
             W.WriteLine("Name: \"Red Meat: Cholesterol Overload\"");
             W.WriteLine("StecilDepth: 16");
             W.WriteLine("Windowed: " + Windowed.ToString().ToLower());
@@ -165,7 +165,7 @@ namespace Launcher {
 
             // Launch the game:
             ProcessStartInfo Info = new ProcessStartInfo();
-            Info.FileName = "RedMeat.exe";
+            Info.FileName = Path.GetFullPath("GameDirectory/RedMeat.exe");
             Info.WorkingDirectory = "GameDirectory";
             Process.Start(Info);
 
