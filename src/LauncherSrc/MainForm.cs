@@ -15,7 +15,7 @@ namespace Launcher {
         private PictureBox LogoPicture;
         private CheckBox WindowedCheckbox;
         private Button PlayButton;
-        private GroupBox groupBox1;
+        private GroupBox OptionsGroup;
         private ComboBox ResolutionBox;
         private Label ResolutionLabel;
 
@@ -33,11 +33,11 @@ namespace Launcher {
             this.LogoPicture = new System.Windows.Forms.PictureBox();
             this.WindowedCheckbox = new System.Windows.Forms.CheckBox();
             this.PlayButton = new System.Windows.Forms.Button();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.OptionsGroup = new System.Windows.Forms.GroupBox();
             this.ResolutionLabel = new System.Windows.Forms.Label();
             this.ResolutionBox = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.LogoPicture)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            this.OptionsGroup.SuspendLayout();
             this.SuspendLayout();
             // 
             // LogoPicture
@@ -74,19 +74,19 @@ namespace Launcher {
             this.PlayButton.UseVisualStyleBackColor = true;
             this.PlayButton.Click += new System.EventHandler(this.PlayButton_Click);
             // 
-            // groupBox1
+            // OptionsGroup
             // 
-            this.groupBox1.AccessibleDescription = null;
-            this.groupBox1.AccessibleName = null;
-            resources.ApplyResources(this.groupBox1, "groupBox1");
-            this.groupBox1.BackgroundImage = null;
-            this.groupBox1.Controls.Add(this.ResolutionLabel);
-            this.groupBox1.Controls.Add(this.ResolutionBox);
-            this.groupBox1.Controls.Add(this.WindowedCheckbox);
-            this.groupBox1.Font = null;
-            this.groupBox1.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.TabStop = false;
+            this.OptionsGroup.AccessibleDescription = null;
+            this.OptionsGroup.AccessibleName = null;
+            resources.ApplyResources(this.OptionsGroup, "OptionsGroup");
+            this.OptionsGroup.BackgroundImage = null;
+            this.OptionsGroup.Controls.Add(this.ResolutionLabel);
+            this.OptionsGroup.Controls.Add(this.ResolutionBox);
+            this.OptionsGroup.Controls.Add(this.WindowedCheckbox);
+            this.OptionsGroup.Font = null;
+            this.OptionsGroup.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+            this.OptionsGroup.Name = "OptionsGroup";
+            this.OptionsGroup.TabStop = false;
             // 
             // ResolutionLabel
             // 
@@ -122,7 +122,7 @@ namespace Launcher {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.BackgroundImage = null;
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.OptionsGroup);
             this.Controls.Add(this.PlayButton);
             this.Controls.Add(this.LogoPicture);
             this.DoubleBuffered = true;
@@ -131,8 +131,8 @@ namespace Launcher {
             this.Icon = null;
             this.Name = "MainForm";
             ((System.ComponentModel.ISupportInitialize)(this.LogoPicture)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.OptionsGroup.ResumeLayout(false);
+            this.OptionsGroup.PerformLayout();
             this.ResumeLayout(false);
 
         }
